@@ -52,7 +52,7 @@ namespace UnityEngine {
 
 	public class MonoBehaviour {
 		public static List<MonoBehaviour> behaviours = new();
-		// the time at which each goes on
+		// each coroutine and the time at which it goes on
 		static Dictionary<IEnumerator, float> coroutines = new();
 		public GameObject gameObject;
 
